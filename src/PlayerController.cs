@@ -1,0 +1,8 @@
+/*
+ * The level's player, as GameController hands it to DataCenter.plyCtr.
+ */
+using UnityEngine;
+
+public class PlayerController : MonoBehaviour
+{
+}

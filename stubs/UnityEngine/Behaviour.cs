@@ -1,0 +1,10 @@
+/*
+ * Stands in for Unity's Behaviour: a component that can be enabled or disabled.
+ */
+namespace UnityEngine
+{
+    public class Behaviour : Component
+    {
+        public bool enabled { get; set; } = true;
+    }
+}

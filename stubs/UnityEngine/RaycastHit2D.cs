@@ -1,0 +1,15 @@
+/*
+ * Stands in for Unity's RaycastHit2D: the collider that a ray met, if any.
+ */
+namespace UnityEngine
+{
+    public struct RaycastHit2D
+    {
+        public Collider2D collider { get; set; }
+
+        public Transform transform
+        {
+            get { return collider == null ? null : collider.transform; }
+        }
+    }
+}

@@ -1,0 +1,11 @@
+/*
+ * Stands in for Unity's LoadSceneMode.
+ */
+namespace UnityEngine.SceneManagement
+{
+    public enum LoadSceneMode
+    {
+        Single,
+        Additive
+    }
+}

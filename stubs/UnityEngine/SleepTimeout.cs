@@ -1,0 +1,10 @@
+/*
+ * Stands in for Unity's SleepTimeout.
+ */
+namespace UnityEngine
+{
+    public static class SleepTimeout
+    {
+        public const int NeverSleep = -1;
+    }
+}

@@ -1,0 +1,11 @@
+/*
+ * Stands in for Unity's Touch: one finger on the screen.
+ */
+namespace UnityEngine
+{
+    public struct Touch
+    {
+        public Vector2 position { get; set; }
+        public TouchPhase phase { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+/*
+ * Stands in for Unity's TouchPhase.
+ */
+namespace UnityEngine
+{
+    public enum TouchPhase
+    {
+        Began,
+        Moved,
+        Stationary,
+        Ended,
+        Canceled
+    }
+}

@@ -57,6 +57,8 @@ public static class Scenes
         menu.Book = new GameObject("Book");
         menu.btnCap = new GameObject("BtnCap");
         menu.TapCap = new GameObject("TapCap");
+        menu.btnCap.SetActive(false);
+        menu.TapCap.SetActive(false);
         new GameObject("ClickCheck").AddComponent<ClickCheck>();
 
         LoadControl load = new GameObject("LoadSceneController").AddComponent<LoadControl>();

@@ -152,7 +152,7 @@ public class MissionShirt : MonoBehaviour
             Vector2 mpItem = new Vector2(items[idDragItem].transform.position.x, items[idDragItem].transform.position.y);
             //ขนาดของกล่อง
             float wd = bag.GetComponent<Renderer>().bounds.size.x / 2;
-            float hd = bag.GetComponent<Renderer>().bounds.size.x / 2;
+            float hd = bag.GetComponent<Renderer>().bounds.size.y / 2;
             //พิกัด กล่อง
 
             Vector2 posBag = new Vector2(bag.transform.position.x, bag.transform.position.y);

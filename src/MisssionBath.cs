@@ -147,7 +147,7 @@ public class MisssionBath : MonoBehaviour
             Vector2 mpItem = new Vector2(items[idDragItem].transform.position.x, items[idDragItem].transform.position.y);
             //ขนาดของกล่อง
             float wd = areaAns.GetComponent<Renderer>().bounds.size.x / 2;
-            float hd = areaAns.GetComponent<Renderer>().bounds.size.x / 2;
+            float hd = areaAns.GetComponent<Renderer>().bounds.size.y / 2;
             //พิกัด กล่อง
 
             Vector2 posArea = new Vector2(areaAns.transform.position.x, areaAns.transform.position.y);

@@ -62,7 +62,7 @@ public class MisssionEat : MonoBehaviour
         if (clickNumber == 1)
         {
             Debug.Log("กด1");
-            ClickBtn.gameObject.GetComponent<Image>().sprite = rice[3];
+            ClickBtn.gameObject.GetComponent<Image>().sprite = rice[1];
             dot[0].gameObject.SetActive(false);
             dot[1].gameObject.SetActive(true);
             // The answer button appears on the first tap, so OnAns can rate any count from 1

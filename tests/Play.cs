@@ -1,6 +1,7 @@
 // Plays the game's frames for the tests, which share the engine's static state and so run one by one.
 using System;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -33,5 +34,38 @@ public static class Play
             Engine.PlayFrame(Frame);
         }
         Assert.True(done());
+    }
+
+    public static Sprite[] Sprites(int count)
+    {
+        Sprite[] sprites = new Sprite[count];
+        for (int i = 0; i < count; i++)
+        {
+            sprites[i] = new Sprite { name = "Sprite" + i };
+        }
+        return sprites;
+    }
+
+    // A level as its scene holds it: the camera, the player, the sound and the GameController,
+    // whose Start has run.
+    public static GameController Level(int lv, int countMiss)
+    {
+        Fresh();
+        new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
+        Scenes.AudioController();
+        GameController game = new GameObject("GameController").AddComponent<GameController>();
+        game.gameCtr = game;
+        game.lv = lv;
+        game.countMiss = countMiss;
+        game.plyObj = new GameObject("Player");
+        game.plyObj.AddComponent<BoxCollider2D>();
+        game.plyCtr = game.plyObj.AddComponent<PlayerController>();
+        game.uiControl = new GameObject("UIControl");
+        game.popupWin = new GameObject("PopupWin");
+        game.popupWin.SetActive(false);
+        game.imgStar = new Image[] { Scenes.Child<Image>("Star1", game.popupWin), Scenes.Child<Image>("Star2", game.popupWin) };
+        game.sprStar = Sprites(4);
+        For(Frame);
+        return game;
     }
 }

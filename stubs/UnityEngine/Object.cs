@@ -73,8 +73,13 @@ namespace UnityEngine
             }
             foreach ((Component c, Component n) in pairs)
             {
-                for (Type t = c.GetType(); t != typeof(MonoBehaviour) && t != typeof(Component); t = t.BaseType)
+                // MonoBehaviour's own fields say whether Awake and Start have run: a clone starts anew.
+                for (Type t = c.GetType(); t != typeof(Component); t = t.BaseType)
                 {
+                    if (t == typeof(MonoBehaviour))
+                    {
+                        continue;
+                    }
                     foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                     {
                         object value = f.GetValue(c);

@@ -21,7 +21,7 @@ namespace UnityEngine
             Time.deltaTime = seconds;
             Time.time += seconds;
             Time.frameCount++;
-            foreach (MonoBehaviour mb in Behaviours())
+            foreach (MonoBehaviour mb in Active<MonoBehaviour>())
             {
                 if (!mb.awoken)
                 {
@@ -29,7 +29,7 @@ namespace UnityEngine
                     Send(mb, "Awake");
                 }
             }
-            foreach (MonoBehaviour mb in Behaviours())
+            foreach (MonoBehaviour mb in Active<MonoBehaviour>())
             {
                 if (mb.awoken && !mb.started && mb.enabled && !mb.destroyed)
                 {
@@ -38,7 +38,7 @@ namespace UnityEngine
                 }
             }
             Contacts();
-            foreach (MonoBehaviour mb in Behaviours())
+            foreach (MonoBehaviour mb in Active<MonoBehaviour>())
             {
                 if (mb.started && mb.enabled && mb.gameObject.activeInHierarchy && !mb.destroyed)
                 {
@@ -91,21 +91,15 @@ namespace UnityEngine
             touching.Clear();
         }
 
-        // The scripts of the active objects, in the order they were made.
-        static List<MonoBehaviour> Behaviours()
+        // The components of type T on the active objects, in the order they were made.
+        static List<T> Active<T>() where T : Component
         {
-            List<MonoBehaviour> list = new List<MonoBehaviour>();
+            List<T> list = new List<T>();
             foreach (GameObject go in objects.ToArray())
             {
                 if (go.activeInHierarchy)
                 {
-                    foreach (Component c in go.components.ToArray())
-                    {
-                        if (c is MonoBehaviour mb)
-                        {
-                            list.Add(mb);
-                        }
-                    }
+                    list.AddRange(go.components.FindAll(c => c is T).ConvertAll(c => (T)c));
                 }
             }
             return list;
@@ -113,21 +107,7 @@ namespace UnityEngine
 
         internal static List<Collider2D> Colliders()
         {
-            List<Collider2D> list = new List<Collider2D>();
-            foreach (GameObject go in objects)
-            {
-                if (go.activeInHierarchy)
-                {
-                    foreach (Component c in go.components)
-                    {
-                        if (c is Collider2D col && col.enabled)
-                        {
-                            list.Add(col);
-                        }
-                    }
-                }
-            }
-            return list;
+            return Active<Collider2D>().FindAll(c => c.enabled);
         }
 
         // OnTriggerEnter2D goes to both objects when two colliders begin to overlap.

@@ -50,7 +50,8 @@ public static class Scenes
             PopupMenuLv popup = new GameObject("PopupLv" + i).AddComponent<PopupMenuLv>();
             popup.mnuCtr = menu;
             popup.lv = i;
-            popup.imgIconStar = new Image[] { Child<Image>("IconStar1", popup.gameObject), Child<Image>("IconStar2", popup.gameObject) };
+            // Level 4's popup, the post-test's, has no star icons: its saved slot holds the raw score.
+            popup.imgIconStar = i == 4 ? new Image[0] : new Image[] { Child<Image>("IconStar1", popup.gameObject), Child<Image>("IconStar2", popup.gameObject) };
             popup.gameObject.SetActive(false);
             menu.popupLv[i] = popup.gameObject;
         }

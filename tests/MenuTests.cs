@@ -69,6 +69,19 @@ public class MenuTests
         menu.popupLv[0].GetComponent<PopupMenuLv>().OnPlay();
         Play.For(0.02f);
         Assert.Equal("E4_Lv0", SceneManager.GetActiveScene().name);
+
+        // After a post-test score of 8, level 4 opens its popup again and plays.
+        DataCenter.lvMisStar[4, 0] = 8;
+        DataCenter.idLvActive = 5;
+        DataCenter.OnSave();
+        SceneManager.LoadScene("Menu");
+        Play.For(0.04f);
+        menu = GameObject.Find("MenuController").GetComponent<MenuController>();
+        menu.OnOpenPopup(4);
+        Play.For(0.04f);
+        menu.popupLv[4].GetComponent<PopupMenuLv>().OnPlay();
+        Play.For(0.02f);
+        Assert.Equal("E4_Lv4", SceneManager.GetActiveScene().name);
     }
 
     // Job 4: the loading screen follows the background load, then waits `time` before opening.

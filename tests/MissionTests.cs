@@ -285,7 +285,7 @@ public class MissionTests
         Assert.Equal(5, first.transform.position.y);
         Input.acceleration = At(1, 0);
         Play.Until(() => basket.score == 1);
-        Assert.Equal("sfx13", GameObject.Find("AudioController").GetComponent<AudioControl>().sfxSource.playedOneShots[0].name);
+        Assert.Equal("sfx13", Play.Audio().sfxSource.playedOneShots[0].name);
         Assert.True(first == null);
         Assert.Same(basket.box[1], basket.GetComponent<SpriteRenderer>().sprite);
         Assert.Same(basket.numberSprite[1], basket.number.GetComponent<SpriteRenderer>().sprite);

@@ -36,6 +36,12 @@ public static class Play
         Assert.True(done());
     }
 
+    // The scene's AudioController, which keeps what it played.
+    public static AudioControl Audio()
+    {
+        return GameObject.Find("AudioController").GetComponent<AudioControl>();
+    }
+
     public static Sprite[] Sprites(int count)
     {
         Sprite[] sprites = new Sprite[count];

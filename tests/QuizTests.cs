@@ -24,7 +24,7 @@ public class QuizTests
         ui.SetActive(false);
         quiz.UI = ui;
         quiz.popupWin = Scenes.Child<Image>("PopupWin", ui).gameObject;
-        quiz.ImgPopUp = new Sprite[] { new Sprite(), new Sprite(), new Sprite(), new Sprite() };
+        quiz.ImgPopUp = Play.Sprites(4);
         GameObject[] questions = new GameObject[10];
         GameObject[] correct = new GameObject[10];
         for (int k = 0; k < 10; k++)
@@ -76,7 +76,7 @@ public class QuizTests
         Assert.False(quiz.Question[0].activeSelf);
         Assert.True(quiz.Question[1].activeSelf);
         Assert.Equal("1", quiz.scoreText.text);
-        AudioSource bgm = GameObject.Find("AudioController").GetComponent<AudioControl>().bgmSource;
+        AudioSource bgm = Play.Audio().bgmSource;
         Assert.Equal("bgm2", bgm.clip.name);
         Assert.True(bgm.loop, "loop");
         Assert.True(bgm.isPlaying, "playing");
@@ -116,7 +116,7 @@ public class QuizTests
     {
         dynamic quiz = Quiz<Accelerometre2>(false);
         Answer(quiz, "1101101011");
-        Assert.Equal(10, GameObject.Find("AudioController").GetComponent<AudioControl>().sfxSource.playedOneShots.Count);
+        Assert.Equal(10, Play.Audio().sfxSource.playedOneShots.Count);
         Assert.Same(quiz.ImgPopUp[1], quiz.popupWin.GetComponent<Image>().sprite);
         ForgetAndLoad();
         Assert.Equal(5, DataCenter.idLvActive);
@@ -154,7 +154,7 @@ public class QuizTests
         changImgPop2 pop2 = new GameObject("Pop2").AddComponent<changImgPop2>();
         pop.popUp = Scenes.Child<Image>("Image", pop.gameObject).gameObject;
         pop2.popUp = Scenes.Child<Image>("Image", pop2.gameObject).gameObject;
-        pop.imgPopUp = pop2.imgPopUp = new Sprite[] { new Sprite(), new Sprite(), new Sprite(), new Sprite() };
+        pop.imgPopUp = pop2.imgPopUp = Play.Sprites(4);
         Play.For(0.02f);
 
         Assert.Equal("ข้อ1 ก", ans.yourText[0].text);

@@ -17,11 +17,6 @@ public class WorldTests
         return Obj(typeof(T).Name, x, y).AddComponent<T>();
     }
 
-    static AudioControl Audio()
-    {
-        return GameObject.Find("AudioController").GetComponent<AudioControl>();
-    }
-
     // A key at x with its lock at lockX; the explosion to clone waits out of play.
     static dynamic Key<T>(float x, float lockX) where T : MonoBehaviour, new()
     {
@@ -62,7 +57,7 @@ public class WorldTests
         MoveTo(player, 3);
         Assert.True(GameObject.Find("Explosion(Clone)") != null);
         Assert.False(key.Bling.activeSelf);
-        Assert.Equal("bgm3", Audio().bgmSource.clip.name);
+        Assert.Equal("bgm3", Play.Audio().bgmSource.clip.name);
         MoveTo(player, 6);
         Assert.Equal("(6, 2.5, 0)", key.transform.position.ToString());
         Assert.False(key.targetOpen.activeSelf);
@@ -71,7 +66,7 @@ public class WorldTests
         Assert.False(key.targetLockObj.activeSelf || key.targetLockBtn.activeSelf || key.gameObject.activeSelf);
 
         MoveTo(player, -3);
-        Assert.Equal("sfx3", Audio().sfxSource.playedOneShots[0].name);
+        Assert.Equal("sfx3", Play.Audio().sfxSource.playedOneShots[0].name);
         MoveTo(player, -9.5f);
         Assert.True(key2.targetOpen.activeSelf);
         Assert.False(key2.targetLockObj.activeSelf || key2.targetLockBtn.activeSelf || key2.gameObject.activeSelf || key2.Faa.activeSelf || key2.Bling.activeSelf);
@@ -100,7 +95,7 @@ public class WorldTests
         Assert.Equal(1, Handheld.vibrateCount);
         Assert.True(GameObject.Find("Boom(Clone)") != null);
         Assert.False(player.activeSelf || danger.evil.activeSelf);
-        Assert.Equal("bgm2", Audio().bgmSource.clip.name);
+        Assert.Equal("bgm2", Play.Audio().bgmSource.clip.name);
         Play.For(0.9f);
         Assert.Equal("", SceneManager.GetActiveScene().name);
         Play.For(0.1f);
@@ -112,7 +107,7 @@ public class WorldTests
     public void SoundPlaysWhatTheGameAsks()
     {
         Play.Level(1, 1);
-        AudioControl audio = Audio();
+        AudioControl audio = Play.Audio();
         audio.sfxSlide.value = 50;
         audio.bgmSlide.value = 20;
         PlaySound start = Script<PlaySound>();

@@ -349,6 +349,6 @@ public class Accelerometre : MonoBehaviour {
     }
 
     public void ChangPopUp(GameObject pop){
-        pop = popupWin;
+        popupWin = pop;
     }
 }

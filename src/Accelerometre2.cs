@@ -419,7 +419,7 @@ public class Accelerometre2 : MonoBehaviour
 
     public void ChangPopUp(GameObject pop)
     {
-        pop = popupWin;
+        popupWin = pop;
 
     }
 

@@ -3,6 +3,7 @@ using UnityEngine.SceneManagement;
 
 public class Load : MonoBehaviour {
     public float time;
+    public string sceneName;
 
 	// Use this for initialization
 	void Start ()
@@ -16,7 +17,7 @@ public class Load : MonoBehaviour {
         time -= Time.deltaTime;
         if (time <= 2.0f)
         {
-            SceneManager.LoadScene(string.Empty);
+            SceneManager.LoadScene(sceneName);
         }
     }
 }

@@ -48,7 +48,7 @@ public class keyControl2 : MonoBehaviour {
             }else{
                 GameObject.Find("AudioController").GetComponent<AudioControl>().playSFXCustom(song);
             }
-        }
             Instantiate (explosion , transform.position , transform.rotation);
+        }
     }
 }

@@ -226,9 +226,11 @@ public class WorldTests
         Script<HowtoRead>().time = 1f;
         Play.For(1.1f);
         Assert.Equal("Book", SceneManager.GetActiveScene().name);
-        Script<Load>().time = 2f;
+        Load load = Script<Load>();
+        load.time = 2f;
+        load.sceneName = "Pre_Story1";
         Play.For(0.1f);
-        Assert.Equal("Book", SceneManager.GetActiveScene().name);
+        Assert.Equal("Pre_Story1", SceneManager.GetActiveScene().name);
     }
 
     // Job 21: platforms go up and down or across, boxes return, objects are cloned, the

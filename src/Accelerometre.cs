@@ -70,7 +70,7 @@ public class Accelerometre : MonoBehaviour {
 
     public void OnTriggerEnter2D(Collider2D other)
     {
-        Debug.Log((other.gameObject).name);
+        Debug.Log(other.gameObject.name);
         hit = other.gameObject;
         if (hit.tag == "keep") {
             hit2[i] = hit.name;

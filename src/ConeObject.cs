@@ -30,7 +30,7 @@ public class ConeObject : MonoBehaviour {
 					// spawnValues.z is ignored; clones always spawn at z 0.
 					Vector3 spawnPosition = new Vector3 (spawnValues.x, spawnValues.y, 0);
 					Quaternion spawnRatation = Quaternion.identity;
-					GameObject choice = (GameObject)Instantiate (obj, spawnPosition, spawnRatation);
+					GameObject choice = Instantiate (obj, spawnPosition, spawnRatation);
 					choice.gameObject.transform.parent = gameObject.transform;
 					yield return new WaitForSeconds (spawnWait);
 				}

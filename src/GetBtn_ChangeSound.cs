@@ -29,18 +29,15 @@ public class GetBtn_ChangeSound : MonoBehaviour
                 if (hit.collider.name == "BtnBathRoom" || hit.collider.name == "BtnBedRoom" || hit.collider.name == "BtnDoor" || hit.collider.name == "BtnAns" || hit.collider.name == "BtnTap")
                 {
                     Debug.Log("S:คลิก");
-                    GameObject TouchedObject = hit.transform.gameObject;
                     GameObject.Find("AudioController").GetComponent<AudioControl>().playSFXCustom(1);
                 }
                 if (hit.collider.name == "BtnMission" || hit.collider.name == "BtnEat" || hit.collider.name == "BtnGarden" || hit.collider.name == "BtnEgg" || hit.collider.name == "BtnFruit")
                 {
                     Debug.Log("S:Miss");
-                    GameObject TouchedObject = hit.transform.gameObject;
                     GameObject.Find("AudioController").GetComponent<AudioControl>().playBGM(2);
                 }
                 else if (hit.collider.name == "RightHotSpot" || hit.collider.name == "LeftHotSpot")
                 {
-                    GameObject TouchedObject = hit.transform.gameObject;
                     GameObject.Find("AudioController").GetComponent<AudioControl>().playSFXCustom(2);
                 }
             }

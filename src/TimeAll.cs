@@ -11,7 +11,7 @@ public class TimeAll : MonoBehaviour {
 	public Text allTime;
 	public static bool close;
 	private void Awake() {
-        close = this;
+        close = true;
 		instance = this;
 	}
     // Use this for initialization

@@ -14,11 +14,6 @@ namespace UnityEngine
 
         public virtual string name { get; set; }
 
-        public static implicit operator bool(Object obj)
-        {
-            return !IsNull(obj);
-        }
-
         public static bool operator ==(Object a, Object b)
         {
             if (IsNull(a) || IsNull(b))

@@ -6,10 +6,5 @@ namespace UnityEngine
     public struct RaycastHit2D
     {
         public Collider2D collider { get; set; }
-
-        public Transform transform
-        {
-            get { return collider == null ? null : collider.transform; }
-        }
     }
 }

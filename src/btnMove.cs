@@ -1,13 +1,6 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
-[ System.Serializable ]
-public class PositionChangee
-{
-    public bool use ;
-    public Vector3 position ;
-    public float scaleX ;
-}
 public class btnMove : MonoBehaviour {
 	public PositionChange posChg ;
 	public GameObject UI ;

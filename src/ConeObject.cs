@@ -29,8 +29,8 @@ public class ConeObject : MonoBehaviour {
 				for (int i = 0; i < countObj; i++) {
 					// spawnValues.z is ignored; clones always spawn at z 0.
 					Vector3 spawnPosition = new Vector3 (spawnValues.x, spawnValues.y, 0);
-					Quaternion spawnRatation = Quaternion.identity;
-					GameObject choice = Instantiate (obj, spawnPosition, spawnRatation);
+					Quaternion spawnRotation = Quaternion.identity;
+					GameObject choice = Instantiate (obj, spawnPosition, spawnRotation);
 					choice.gameObject.transform.parent = gameObject.transform;
 					yield return new WaitForSeconds (spawnWait);
 				}

@@ -30,8 +30,8 @@ public class ControlEggGame : MonoBehaviour
 				for (int i = 0; i < EggCount; i++) {
 					// x is drawn between 18 and 30, y comes from spawnValues.y and z is always 0.
 					Vector3 spawnPosition = new Vector3 (Random.Range(18.0f,30.0f), spawnValues.y, 0);
-					Quaternion spawnRatation = Quaternion.identity;
-					Instantiate (Egg, spawnPosition, spawnRatation);
+					Quaternion spawnRotation = Quaternion.identity;
+					Instantiate (Egg, spawnPosition, spawnRotation);
 					yield return new WaitForSeconds (spawnWait);
 				}
 				// Keeps a zero or negative EggCount from spinning forever within one frame.

@@ -10,7 +10,7 @@ public class ForBtnReplay : MonoBehaviour
     public GameObject btnReGame;
     public GameObject btnHome;
 
-    // Use this for initcption
+    // Use this for initialization
     public void Start()
     {
 

@@ -17,7 +17,7 @@ public class MenuTests
         return GameObject.Find("MenuController").GetComponent<MenuController>();
     }
 
-    // Job 2: buttons past the saved progress are locked; book, cap button and tab by progress.
+    // Buttons past the saved progress are locked; book, cap button and tab by progress.
     [Fact]
     public void MenuLocksLevelsPastProgress()
     {
@@ -39,7 +39,7 @@ public class MenuTests
         Assert.False(menu.TapCap.activeSelf);
     }
 
-    // Job 3: the current level goes through the loading screen; a finished one opens its popup.
+    // The current level goes through the loading screen; a finished one opens its popup.
     [Fact]
     public void LevelButtonsLoadOrOpenPopup()
     {
@@ -84,7 +84,7 @@ public class MenuTests
         Assert.Equal("E4_Lv4", SceneManager.GetActiveScene().name);
     }
 
-    // Job 4: the loading screen follows the background load, then waits `time` before opening.
+    // The loading screen follows the background load, then waits `time` before opening.
     [Fact]
     public void LoadingScreenShowsProgressThenWaits()
     {
@@ -103,7 +103,7 @@ public class MenuTests
         Assert.Equal("E4_Lv2", SceneManager.GetActiveScene().name);
     }
 
-    // Job 19: the guide for the saved progress shows, and the pulsing button moves on.
+    // The guide for the saved progress shows, and the pulsing button moves on.
     [Fact]
     public void GuideFollowsProgress()
     {
@@ -134,7 +134,7 @@ public class MenuTests
         }
     }
 
-    // Job 20: the button bar shows the buttons each scene calls for.
+    // The button bar shows the buttons each scene calls for.
     [Fact]
     public void ButtonBarFollowsScene()
     {

@@ -51,7 +51,7 @@ public class MissionTests
         Play.For(Play.Frame);
     }
 
-    // Job 8: the level hands itself to DataCenter, replays and goes home.
+    // The level hands itself to DataCenter, replays and goes home.
     [Fact]
     public void LevelSetUpHandsOnAndReloads()
     {
@@ -72,7 +72,7 @@ public class MissionTests
         Assert.Equal("E4_Lv2", SceneManager.GetActiveScene().name);
     }
 
-    // Job 9: items dragged in and out of the bag by mouse and touch, then the answer scored.
+    // Items dragged in and out of the bag by mouse and touch, then the answer scored.
     [Fact]
     public void ShirtMissionDragsAndScores()
     {
@@ -115,7 +115,7 @@ public class MissionTests
         Assert.False(root.activeSelf || shirt.sysAns.iconNotComplete.activeSelf);
     }
 
-    // Job 10: items dropped on the area play their animation and give stars; one beside it goes back.
+    // Items dropped on the area play their animation and give stars; one beside it goes back.
     [Fact]
     public void BathMissionAnimatesAndScores()
     {
@@ -189,7 +189,7 @@ public class MissionTests
         }
     }
 
-    // Job 11: each tap moves the plate, the dot, the people and the speech on.
+    // Each tap moves the plate, the dot, the people and the speech on.
     [Fact]
     public void EatMissionMovesOnWithTaps()
     {
@@ -236,7 +236,7 @@ public class MissionTests
         }
     }
 
-    // Job 12: eggs fall after startWait, the tilted basket catches four and the mission records its star.
+    // Eggs fall after startWait, the tilted basket catches four and the mission records its star.
     [Fact]
     public void EggGameCatchesFourEggs()
     {
@@ -301,7 +301,7 @@ public class MissionTests
         Assert.Equal(2, DataCenter.lvMisStar[3, 1]);
     }
 
-    // Job 13: closing the mission popup resumes play, or after the last mission ends the level.
+    // Closing the mission popup resumes play, or after the last mission ends the level.
     [Fact]
     public void ClosingMissionPopupResumesOrEndsLevel()
     {

@@ -67,7 +67,7 @@ public class QuizTests
         DataCenter.OnLoad();
     }
 
-    // Job 5: the pre-test played by tilt and contact, scored, graded, unlocked and saved.
+    // The pre-test played by tilt and contact, scored, graded, unlocked and saved.
     [Fact]
     public void PreTestPlaysScoresAndSaves()
     {
@@ -110,7 +110,7 @@ public class QuizTests
         }
     }
 
-    // Job 6: the post-test unlocks level 5 and keeps its score and answers in row 4.
+    // The post-test unlocks level 5 and keeps its score and answers in row 4.
     [Fact]
     public void PostTestPlaysScoresAndSaves()
     {
@@ -125,7 +125,7 @@ public class QuizTests
         Assert.Equal("Q9A", DataCenter.keepSelect[4, 9]);
     }
 
-    // Job 7: the result pages show the saved answers, scores and grade images in a later run.
+    // The result pages show the saved answers, scores and grade images in a later run.
     [Fact]
     public void ResultPagesShowSavedAnswers()
     {

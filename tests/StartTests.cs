@@ -4,7 +4,7 @@ using Xunit;
 
 public class StartTests
 {
-    // Job 1: scene First goes to the story with no progress, to the Menu once progress is saved.
+    // Scene First goes to the story with no progress, to the Menu once progress is saved.
     [Fact]
     public void FirstSceneFollowsSavedProgress()
     {

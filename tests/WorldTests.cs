@@ -43,7 +43,7 @@ public class WorldTests
         Play.For(0.04f);
     }
 
-    // Job 14: the player takes the key to its lock, which opens.
+    // The player takes the key to its lock, which opens.
     [Fact]
     public void KeysOpenTheirLocks()
     {
@@ -72,7 +72,7 @@ public class WorldTests
         Assert.False(key2.targetLockObj.activeSelf || key2.targetLockBtn.activeSelf || key2.gameObject.activeSelf || key2.Faa.activeSelf || key2.Bling.activeSelf);
     }
 
-    // Job 15: an explosion where the Player touches VFX_Collect; touching Evil ends in Pre_Story2.
+    // An explosion where the Player touches VFX_Collect; touching Evil ends in Pre_Story2.
     [Fact]
     public void DangerExplodesAndRestartsStory()
     {
@@ -102,7 +102,7 @@ public class WorldTests
         Assert.Equal("Pre_Story2", SceneManager.GetActiveScene().name);
     }
 
-    // Job 16: volumes from the sliders, music and effects by number, and the sound scripts.
+    // Volumes from the sliders, music and effects by number, and the sound scripts.
     [Fact]
     public void SoundPlaysWhatTheGameAsks()
     {
@@ -143,7 +143,7 @@ public class WorldTests
         Assert.Equal(3, audio.sfxSource.playedOneShots.Count);
     }
 
-    // Job 17: the play timer counts, shows elsewhere and stops.
+    // The play timer counts, shows elsewhere and stops.
     [Fact]
     public void TimerCountsAndStops()
     {
@@ -161,7 +161,7 @@ public class WorldTests
         Assert.Equal("เวลาที่ใช้ 01 : 05 นาที", timer.allTime.text);
     }
 
-    // Job 18: the story scenes swap panels, show and hide the player and UI, and move on in time.
+    // The story scenes swap panels, show and hide the player and UI, and move on in time.
     [Fact]
     public void StoryScenesMoveOn()
     {
@@ -233,7 +233,7 @@ public class WorldTests
         Assert.Equal("Pre_Story1", SceneManager.GetActiveScene().name);
     }
 
-    // Job 21: platforms go up and down or across, boxes return, objects are cloned, the
+    // Platforms go up and down or across, boxes return, objects are cloned, the
     // background scrolls and an object starts where another stands.
     [Fact]
     public void SceneryMoves()

@@ -10,7 +10,6 @@ namespace UnityEngine
 
         public float progress { get; private set; }
         public bool allowSceneActivation { get; set; } = true;
-        public bool isDone { get; private set; }
 
         internal AsyncOperation(string sceneName)
         {
@@ -23,7 +22,6 @@ namespace UnityEngine
             if (progress == 0.9f && allowSceneActivation)
             {
                 progress = 1f;
-                isDone = true;
                 return true;
             }
             progress = System.Math.Min(0.9f, progress + 0.25f);

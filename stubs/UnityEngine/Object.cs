@@ -1,6 +1,6 @@
 /*
  * Stands in for Unity's UnityEngine.Object: a name, Instantiate, Destroy, and the engine's null
- * rules (a destroyed object equals null and is false as a bool).
+ * rule that a destroyed object equals null.
  */
 using System;
 using System.Collections.Generic;

@@ -46,11 +46,6 @@ namespace UnityEngine
             return values.TryGetValue(key, out JsonElement v) && v.ValueKind == JsonValueKind.String ? v.GetString() : defaultValue;
         }
 
-        public static bool HasKey(string key)
-        {
-            return values.ContainsKey(key);
-        }
-
         public static void DeleteAll()
         {
             values.Clear();
